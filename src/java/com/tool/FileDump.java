@@ -16,7 +16,7 @@ public class FileDump {
         try {
             mOut = new FileOutputStream(filename);
         } catch (IOException e) {
-            mOut = null;
+            // mOut stays null, and write() answers -1
         }
     }
 
